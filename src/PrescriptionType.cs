@@ -1,0 +1,12 @@
+namespace PrescriptionHelper.Models
+{
+    /// <summary>
+    /// Serialized as integers by default, so keep member order.
+    /// </summary>
+    public enum PrescriptionType
+    {
+        Farmaceutica,
+        Specialistica,
+        Ricovero
+    }
+}

@@ -1,0 +1,13 @@
+namespace PrescriptionHelper.Models
+{
+    /// <summary>
+    /// Serialized as integers by default, so keep member order.
+    /// </summary>
+    public enum PriorityClass
+    {
+        Urgente,
+        Breve,
+        Differibile,
+        Programmata
+    }
+}

@@ -1,0 +1,11 @@
+namespace PrescriptionHelper.Models
+{
+    /// <summary>
+    /// Serialized as integers by default, so keep member order.
+    /// </summary>
+    public enum VisitType
+    {
+        Ambulatoriale,
+        Domiciliare
+    }
+}
