@@ -38,18 +38,15 @@ namespace PrescriptionHelper.Extensions
         {
             try
             {
-                JsonSerializer serializer;
-                string result = string.Empty;
-                serializer = GetSerializer();
+                var serializer = GetSerializer();
                 using (StringWriter sw = new StringWriter())
                 {
                     using (JsonTextWriter writer = new JsonTextWriter(sw))
                     {
                         serializer.Serialize(writer, obj);
-                        result = sw.ToString();
+                        return sw.ToString();
                     }
                 }
-                return result;
             }
             catch (Exception exc)
             {
@@ -64,16 +61,14 @@ namespace PrescriptionHelper.Extensions
         {
             try
             {
-                T result;
                 var serializer = GetSerializer();
                 using (StringReader sr = new StringReader(json))
                 {
                     using (JsonTextReader reader = new JsonTextReader(sr))
                     {
-                        result = serializer.Deserialize<T>(reader);
+                        return serializer.Deserialize<T>(reader);
                     }
                 }
-                return result;
             }
             catch (Exception exc)
             {
